@@ -2846,8 +2846,8 @@ namespace DecoStamper
             Graphics g = Graphics.FromImage(dst);
             Rectangle destRect = new Rectangle(0, 0, size.Width, size.Height);
             // The part of the photo under the stamp, centred on the stamp position, is cut out,
-            // and the grey stamp becomes its alpha. The stamp therefore shows the photo through a
-            // relief.
+            // and the grey relief map lightens and darkens it. The stamp therefore presses the
+            // relief into the photo.
             Rectangle srcRect = new Rectangle(posX - size.Width / 2, posY - size.Height / 2, size.Width, size.Height);
 
             g.DrawImage(GetDrawingBitmap(sourceImages[sourceImages.Count - 1]), destRect, srcRect, GraphicsUnit.Pixel);
