@@ -165,9 +165,9 @@ namespace MemoriesWallPaperChanger {
 					createMonthColorButtons();
 				}
 
-				// The trackbar is restored from the alpha of the first month colour entry, which
-				// is the month title part.
-				transparencyTrackBar.Value = (int)setting.calendarMonthForeColor[0].A;
+				// The trackbar is restored from the alpha of the month title's back colour, where
+				// ChangeCalendarColor stores it (text colours are kept opaque).
+				transparencyTrackBar.Value = (int)setting.calendarMonthBackColor[0].A;
 				calendarLayoutPanelRatio = AdjustSizeWithSameAspectRatioToDesktop(desktop.desktopRect, calendarLayoutPanel);
 				ResizeCalendarLayoutButton();
 			}

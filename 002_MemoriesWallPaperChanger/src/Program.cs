@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
+using DecoStamper;
 
 namespace MemoriesWallPaperChanger
 {
