@@ -204,6 +204,9 @@ namespace MemoriesWallPaperChanger {
 		}
 
 		private void MainForm_FormClosed(object sender, FormClosedEventArgs e) {
+			// The tray icon is removed here; left to its finalizer, the process hangs or fails on
+			// exit under Mono.
+			notifyIcon.Dispose();
 			StopWallChangeTimer();
 			if (desktop != null) {
 				setting.Write();
