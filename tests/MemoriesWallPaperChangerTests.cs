@@ -316,5 +316,84 @@ namespace Tests
                 }
             }
         }
+    
+
+        [Fact]
+        public void EachTransitionShowsTheOldAndNewPartsAtItsMiddleInBothDirections()
+        {
+            MethodInfo draw = typeof(Desktop).GetMethod("DrawAnimationFrame", BindingFlags.NonPublic | BindingFlags.Static);
+            Color old = Color.Red;
+            Color next = Color.Blue;
+            Color purple = Color.FromArgb(128, 0, 128);
+            // Progress, then points as (fraction along the direction, fraction across) and colours.
+            var cases = new[]
+            {
+                new { mode = EnumAnimationMode.Reveal, progress = 0.5, points = new[] { new PointF(0.25f, 0.8f), new PointF(0.75f, 0.8f) }, colours = new[] { old, next } },
+                new { mode = EnumAnimationMode.Push, progress = 0.5, points = new[] { new PointF(0.25f, 0.8f), new PointF(0.75f, 0.8f) }, colours = new[] { old, next } },
+                new { mode = EnumAnimationMode.Flip, progress = 0.25, points = new[] { new PointF(0.1f, 0.8f), new PointF(0.4f, 0.8f), new PointF(0.9f, 0.8f) }, colours = new[] { Color.Black, old, Color.Black } },
+                new { mode = EnumAnimationMode.Flip, progress = 0.75, points = new[] { new PointF(0.1f, 0.8f), new PointF(0.6f, 0.8f) }, colours = new[] { Color.Black, next } },
+                new { mode = EnumAnimationMode.Cube, progress = 0.5, points = new[] { new PointF(0.25f, 0.8f), new PointF(0.75f, 0.8f) }, colours = new[] { old, next } },
+                new { mode = EnumAnimationMode.Flap, progress = 0.5, points = new[] { new PointF(0.25f, 0.8f), new PointF(0.75f, 0.8f) }, colours = new[] { next, old } },
+                new { mode = EnumAnimationMode.Fold, progress = 0.5, points = new[] { new PointF(0.025f, 0.8f), new PointF(0.1f, 0.8f), new PointF(0.9f, 0.8f), new PointF(0.975f, 0.8f) }, colours = new[] { old, next, old, next } },
+                new { mode = EnumAnimationMode.Radial, progress = 0.5, points = new[] { new PointF(0.5f, 0.5f), new PointF(0.02f, 0.02f) }, colours = new[] { next, old } },
+                new { mode = EnumAnimationMode.Fade, progress = 0.5, points = new[] { new PointF(0.3f, 0.8f) }, colours = new[] { purple } },
+            };
+            using (Bitmap oldImage = new Bitmap(400, 400))
+            using (Bitmap newImage = new Bitmap(400, 400))
+            using (Bitmap frame = new Bitmap(400, 400))
+            using (Graphics g = Graphics.FromImage(frame))
+            {
+                using (Graphics o = Graphics.FromImage(oldImage))
+                using (Graphics n = Graphics.FromImage(newImage))
+                {
+                    o.Clear(old);
+                    n.Clear(next);
+                }
+                foreach (EnumAnimationDirection direction in new[] { EnumAnimationDirection.Horz, EnumAnimationDirection.Vert })
+                {
+                    foreach (var c in cases)
+                    {
+                        draw.Invoke(null, new object[] { g, oldImage, newImage, c.mode, direction, c.progress });
+                        for (int i = 0; i < c.points.Length; i++)
+                        {
+                            PointF along = c.points[i];
+                            Point at = direction == EnumAnimationDirection.Horz ? new Point((int)(along.X * 400), (int)(along.Y * 400)) : new Point((int)(along.Y * 400), (int)(along.X * 400));
+                            AssertColour(c.colours[i], frame.GetPixel(at.X, at.Y));
+                        }
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void ChoosingATransitionPreviewsItAndEndsWithTheNextPhotoSet()
+        {
+            WritePhoto(Path.Combine(album, "a.jpg"), 40, 30, Color.Red, Color.Red);
+            WritePhoto(Path.Combine(album, "b.jpg"), 40, 30, Color.Blue, Color.Blue);
+            MemoriesWallPaperChanger.MemoriesWallPaperChanger main = StartFirstRun();
+            int forms = Application.OpenForms.Count;
+            Field<CheckBox>(main, "previewCheckBox").Checked = true;
+            Field<RadioButton>(main, "pushAnimationRadioButton").Checked = true;
+            Assert.Equal(EnumAnimationMode.Push, main.setting.animationMode);
+            Assert.Equal(forms, Application.OpenForms.Count);
+            using (Bitmap shown = ShownWallPaper())
+            {
+                AssertColour(Color.Blue, shown.GetPixel(shown.Width / 2, shown.Height / 2));
+            }
+            main.Opacity = 0;
+            main.Close();
+        }
+
+        [Fact]
+        public void TimerFiresAtTheNextWholeIntervalHalfToOneAndAHalfIntervalsAhead()
+        {
+            MemoriesWallPaperChanger.MemoriesWallPaperChanger main = (MemoriesWallPaperChanger.MemoriesWallPaperChanger)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MemoriesWallPaperChanger.MemoriesWallPaperChanger));
+            main.setting = new Setting { wallPaperChangeInterval = 300 };
+            DateTime now = DateTime.Now;
+            int milliseconds = (int)main.GetType().GetMethod("GetMilliSecondTillNextFire", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            DateTime fire = now.AddMilliseconds(milliseconds).AddMilliseconds(500);
+            Assert.InRange(milliseconds, 149000, 450000);
+            Assert.Equal(0, (fire.Minute * 60 + fire.Second) % 300);
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -22,6 +24,8 @@ namespace MemoriesWallPaperChanger
         private const int SPI_GETDESKWALLPAPER = 115;
         private const int SPIF_UPDATEINIFILE = 0x01;
         private const int SPIF_SENDWININICHANGE = 0x02;
+        private const int ANIMATION_MILLISECONDS = 1000;
+        private const int FOLD_STRIPS = 8;
 
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
         private static extern bool SystemParametersInfo(int uAction, int uParam, string lpvParam, int fuWinIni);
@@ -104,8 +108,9 @@ namespace MemoriesWallPaperChanger
         }
 
         /// <summary>
-        /// Sets the given file, else the next photo in order, as the wallpaper. startUp is true
-        /// for the first change after start-up, which also writes the saved fit style.
+        /// Sets the given file, else the next photo in order, as the wallpaper, after playing the
+        /// transition from the wallpaper set now. startUp is true for the first change after
+        /// start-up, which also writes the saved fit style.
         /// </summary>
         public void ChangeWallPaper(EnumAnimationMode animationMode, string filename, bool startUp)
         {
@@ -128,6 +133,13 @@ namespace MemoriesWallPaperChanger
             }
             using (Bitmap wallPaper = ComposeWallPaper(imageSources[currentIndex].filename))
             {
+                if (animationMode != EnumAnimationMode.None)
+                {
+                    using (Bitmap current = GetCurrentWallPaper())
+                    {
+                        PlayAnimation(animationMode, current, wallPaper);
+                    }
+                }
                 string path = GetWallPaperPath();
                 wallPaper.Save(path, ImageFormat.Bmp);
                 SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, path, SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE);
@@ -198,6 +210,175 @@ namespace MemoriesWallPaperChanger
                 h *= ratio;
             }
             g.DrawImage(photo, new RectangleF((float)(bounds.X + (bounds.Width - w) / 2), (float)(bounds.Y + (bounds.Height - h) / 2), (float)w, (float)h));
+        }
+
+        /// <summary>
+        /// The wallpaper set now, stretched over the desktop; black when its file is gone.
+        /// </summary>
+        private Bitmap GetCurrentWallPaper()
+        {
+            StringBuilder path = new StringBuilder(MAX_PATH);
+            SystemParametersInfo(SPI_GETDESKWALLPAPER, MAX_PATH, path, 0);
+            Bitmap current = new Bitmap(desktopRect.Width, desktopRect.Height);
+            using (Graphics g = Graphics.FromImage(current))
+            {
+                g.Clear(Color.Black);
+                if (File.Exists(path.ToString()))
+                {
+                    using (Image image = Util.CreateImageFromFile(path.ToString()))
+                    {
+                        g.DrawImage(image, new Rectangle(Point.Empty, desktopRect.Size));
+                    }
+                }
+            }
+            return current;
+        }
+
+        /// <summary>
+        /// About a second of frames in a borderless window over the desktop, behind the other
+        /// windows and without taking the focus.
+        /// </summary>
+        private void PlayAnimation(EnumAnimationMode animationMode, Bitmap oldImage, Bitmap newImage)
+        {
+            using (AnimationForm form = new AnimationForm())
+            using (Bitmap frame = new Bitmap(desktopRect.Width, desktopRect.Height))
+            using (Graphics frameGraphics = Graphics.FromImage(frame))
+            {
+                form.Bounds = desktopRect;
+                form.Show();
+                form.SendToBack();
+                using (Graphics g = form.CreateGraphics())
+                {
+                    Stopwatch watch = Stopwatch.StartNew();
+                    double progress;
+                    do
+                    {
+                        progress = Math.Min(1.0, watch.ElapsedMilliseconds / (double)ANIMATION_MILLISECONDS);
+                        DrawAnimationFrame(frameGraphics, oldImage, newImage, animationMode, setting.animationDirection, progress);
+                        g.DrawImageUnscaled(frame, 0, 0);
+                        g.Flush();
+                    } while (progress < 1.0);
+                }
+                form.Close();
+            }
+        }
+
+        /// <summary>
+        /// One frame of the transition from oldImage to newImage (both the frame's size) at
+        /// progress 0 to 1; vertically the same moves run top to bottom instead of left to right.
+        /// </summary>
+        private static void DrawAnimationFrame(Graphics g, Image oldImage, Image newImage, EnumAnimationMode mode, EnumAnimationDirection direction, double progress)
+        {
+            bool vert = (direction == EnumAnimationDirection.Vert);
+            double p = progress;
+            double q = 1.0 - progress;
+            g.Clear(Color.Black);
+            switch (mode)
+            {
+                case EnumAnimationMode.Reveal:
+                    // The old slides off, uncovering the new where it stands.
+                    DrawBand(g, newImage, vert, 0, 1, 0, 1);
+                    DrawBand(g, oldImage, vert, 0, q, p, 1);
+                    break;
+                case EnumAnimationMode.Push:
+                    DrawBand(g, oldImage, vert, 0, q, p, 1);
+                    DrawBand(g, newImage, vert, q, 1, 0, p);
+                    break;
+                case EnumAnimationMode.Flip:
+                    // The old narrows to the centre line in the first half, the new widens out of
+                    // it in the second.
+                    double half = Math.Abs(1.0 - 2.0 * p) / 2;
+                    DrawBand(g, p < 0.5 ? oldImage : newImage, vert, 0.5 - half, 0.5 + half, 0, 1);
+                    break;
+                case EnumAnimationMode.Cube:
+                    DrawBand(g, oldImage, vert, 0, q, 0, 1);
+                    DrawBand(g, newImage, vert, q, 1, 0, 1);
+                    break;
+                case EnumAnimationMode.Flap:
+                    // The old's first half folds over the centre line, showing the new's first
+                    // half behind it, and comes down with the new's second half on its back.
+                    DrawBand(g, newImage, vert, 0, 0.5, 0, 0.5);
+                    DrawBand(g, oldImage, vert, 0.5, 1, 0.5, 1);
+                    if (p < 0.5)
+                    {
+                        DrawBand(g, oldImage, vert, p, 0.5, 0, 0.5);
+                    }
+                    else
+                    {
+                        DrawBand(g, newImage, vert, 0.5, p, 0.5, 1);
+                    }
+                    break;
+                case EnumAnimationMode.Fold:
+                    // Each strip of the old folds towards its first edge like a folding screen.
+                    DrawBand(g, newImage, vert, 0, 1, 0, 1);
+                    for (int i = 0; i < FOLD_STRIPS; i++)
+                    {
+                        double start = (double)i / FOLD_STRIPS;
+                        DrawBand(g, oldImage, vert, start, start + q / FOLD_STRIPS, start, start + 1.0 / FOLD_STRIPS);
+                    }
+                    break;
+                case EnumAnimationMode.Radial:
+                    g.DrawImage(oldImage, 0, 0, oldImage.Width, oldImage.Height);
+                    float radius = (float)(p * Math.Sqrt(oldImage.Width * oldImage.Width + oldImage.Height * oldImage.Height) / 2);
+                    using (GraphicsPath circle = new GraphicsPath())
+                    {
+                        circle.AddEllipse(oldImage.Width / 2f - radius, oldImage.Height / 2f - radius, radius * 2, radius * 2);
+                        g.SetClip(circle);
+                        g.DrawImage(newImage, 0, 0, newImage.Width, newImage.Height);
+                        g.ResetClip();
+                    }
+                    break;
+                case EnumAnimationMode.Fade:
+                    g.DrawImage(oldImage, 0, 0, oldImage.Width, oldImage.Height);
+                    using (ImageAttributes attributes = new ImageAttributes())
+                    {
+                        attributes.SetColorMatrix(new ColorMatrix { Matrix33 = (float)p });
+                        g.DrawImage(newImage, new Rectangle(0, 0, newImage.Width, newImage.Height), 0, 0, newImage.Width, newImage.Height, GraphicsUnit.Pixel, attributes);
+                    }
+                    break;
+                default:
+                    g.DrawImage(newImage, 0, 0, newImage.Width, newImage.Height);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Draws the image's band from srcFrom to srcTo (fractions along x, or y when vert) into
+        /// the frame's band from dstFrom to dstTo.
+        /// </summary>
+        private static void DrawBand(Graphics g, Image image, bool vert, double dstFrom, double dstTo, double srcFrom, double srcTo)
+        {
+            if (dstTo > dstFrom && srcTo > srcFrom)
+            {
+                g.DrawImage(image, Band(image.Size, vert, dstFrom, dstTo), Band(image.Size, vert, srcFrom, srcTo), GraphicsUnit.Pixel);
+            }
+        }
+
+        private static RectangleF Band(Size size, bool vert, double from, double to)
+        {
+            if (vert)
+            {
+                return new RectangleF(0, (float)(size.Height * from), size.Width, (float)(size.Height * (to - from)));
+            }
+            return new RectangleF((float)(size.Width * from), 0, (float)(size.Width * (to - from)), size.Height);
+        }
+
+        /// <summary>
+        /// The borderless window the transition plays in.
+        /// </summary>
+        private class AnimationForm : Form
+        {
+            public AnimationForm()
+            {
+                FormBorderStyle = FormBorderStyle.None;
+                ShowInTaskbar = false;
+                StartPosition = FormStartPosition.Manual;
+            }
+
+            protected override bool ShowWithoutActivation
+            {
+                get { return true; }
+            }
         }
 
         private string GetWallPaperPath()

@@ -1089,7 +1089,8 @@ namespace MemoriesWallPaperChanger {
 		}
 		private void animationRadioButton_CheckedChanged(object sender, EventArgs e) {
 			object tag = ((RadioButton)sender).Tag;
-			if (tag is string) {
+			// Only the button that becomes checked sets and previews its mode.
+			if (tag is string && ((RadioButton)sender).Checked) {
 				setting.animationMode = (EnumAnimationMode)int.Parse((string)tag);
 				PreviewWallPaper(setting.animationMode, false);
 			}
