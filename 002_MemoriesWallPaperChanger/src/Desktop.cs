@@ -256,7 +256,9 @@ namespace MemoriesWallPaperChanger
                         progress = Math.Min(1.0, watch.ElapsedMilliseconds / (double)ANIMATION_MILLISECONDS);
                         DrawAnimationFrame(frameGraphics, oldImage, newImage, animationMode, setting.animationDirection, progress);
                         g.DrawImageUnscaled(frame, 0, 0);
-                        g.Flush();
+                        // Lets the window show each frame (under Mono the drawing waits for
+                        // the message loop).
+                        Application.DoEvents();
                     } while (progress < 1.0);
                 }
                 form.Close();
