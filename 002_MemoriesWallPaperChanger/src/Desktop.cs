@@ -47,9 +47,7 @@ namespace MemoriesWallPaperChanger
         {
             this.setting = setting;
             desktopRect = SystemInformation.VirtualScreen;
-            StringBuilder path = new StringBuilder(MAX_PATH);
-            SystemParametersInfo(SPI_GETDESKWALLPAPER, MAX_PATH, path, 0);
-            originalWallPaper = path.ToString();
+            originalWallPaper = GetCurrentWallPaperPath();
             LoadImageSourceFiles();
         }
 
@@ -212,20 +210,26 @@ namespace MemoriesWallPaperChanger
             g.DrawImage(photo, new RectangleF((float)(bounds.X + (bounds.Width - w) / 2), (float)(bounds.Y + (bounds.Height - h) / 2), (float)w, (float)h));
         }
 
+        private static string GetCurrentWallPaperPath()
+        {
+            StringBuilder path = new StringBuilder(MAX_PATH);
+            SystemParametersInfo(SPI_GETDESKWALLPAPER, MAX_PATH, path, 0);
+            return path.ToString();
+        }
+
         /// <summary>
         /// The wallpaper set now, stretched over the desktop; black when its file is gone.
         /// </summary>
         private Bitmap GetCurrentWallPaper()
         {
-            StringBuilder path = new StringBuilder(MAX_PATH);
-            SystemParametersInfo(SPI_GETDESKWALLPAPER, MAX_PATH, path, 0);
+            string path = GetCurrentWallPaperPath();
             Bitmap current = new Bitmap(desktopRect.Width, desktopRect.Height);
             using (Graphics g = Graphics.FromImage(current))
             {
                 g.Clear(Color.Black);
-                if (File.Exists(path.ToString()))
+                if (File.Exists(path))
                 {
-                    using (Image image = Util.CreateImageFromFile(path.ToString()))
+                    using (Image image = Util.CreateImageFromFile(path))
                     {
                         g.DrawImage(image, new Rectangle(Point.Empty, desktopRect.Size));
                     }
