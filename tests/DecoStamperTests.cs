@@ -34,15 +34,15 @@ namespace Tests
         }
 
         [Fact]
-        public void GrayFilterCompositesOverWhite()
+        public void GrayFilterKeepsTheGreyOfAnyAlphaAndMakesTransparentWhite()
         {
             Bitmap src = Filled(4, 2, Color.Transparent);
             src.SetPixel(0, 0, Color.Black);
-            src.SetPixel(1, 0, Color.FromArgb(128, 0, 0, 0));
+            src.SetPixel(1, 0, Color.FromArgb(128, 100, 100, 100));
             Bitmap gray = EffectEx.GrayFilter(src);
             Assert.Equal(PixelFormat.Format8bppIndexed, gray.PixelFormat);
             Assert.Equal(0, gray.GetPixel(0, 0).R);
-            Assert.InRange(gray.GetPixel(1, 0).R, 126, 128);
+            Assert.InRange(gray.GetPixel(1, 0).R, 99, 101);
             Assert.Equal(255, gray.GetPixel(3, 1).R);
         }
 
@@ -144,6 +144,12 @@ namespace Tests
             Bitmap bottom = EffectEx.ProjectionTransform(src, 0, 0.5);
             Assert.Equal(41, CoveredColumns(bottom, 0));
             Assert.InRange(CoveredColumns(bottom, 40), 20, 22);
+
+            // A grey relief map stays grey, neutral where nothing covers it.
+            Bitmap map = EffectEx.ProjectionTransform(Gray(41, 41, 60), 0.5, 0);
+            Assert.Equal(PixelFormat.Format8bppIndexed, map.PixelFormat);
+            Assert.Equal(128, map.GetPixel(40, 0).R);
+            Assert.Equal(60, map.GetPixel(40, 20).R);
         }
 
         [Fact]
@@ -161,6 +167,11 @@ namespace Tests
 
             Bitmap vertical = EffectEx.WaveTransform(src, false, 1.0, 0.5);
             Assert.Equal(new Size(60, 20), vertical.Size);
+
+            Bitmap map = EffectEx.WaveTransform(Gray(40, 20, 60), true, 1.0, 0.5);
+            Assert.Equal(PixelFormat.Format8bppIndexed, map.PixelFormat);
+            Assert.Equal(128, map.GetPixel(10, 0).R);
+            Assert.Equal(60, map.GetPixel(10, 29).R);
         }
     }
 

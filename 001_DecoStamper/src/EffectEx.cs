@@ -25,7 +25,8 @@ namespace DecoStamper
         }
 
         /// <summary>
-        /// 8bpp グレースケール画像を作成; pixels are taken as composited over white.
+        /// 8bpp グレースケール画像を作成; a pixel with any alpha keeps its own grey, and only a
+        /// fully transparent one counts as white.
         /// </summary>
         public static Bitmap GrayFilter(Bitmap bitmap)
         {
@@ -34,11 +35,7 @@ namespace DecoStamper
             for (int i = 0; i < src.Length; i++)
             {
                 Color c = Color.FromArgb(src[i]);
-                int white = 255 - c.A;
-                int r = (c.R * c.A + 255 * white) / 255;
-                int g = (c.G * c.A + 255 * white) / 255;
-                int b = (c.B * c.A + 255 * white) / 255;
-                gray[i] = (byte)((r * 299 + g * 587 + b * 114) / 1000);
+                gray[i] = c.A == 0 ? (byte)255 : (byte)((c.R * 299 + c.G * 587 + c.B * 114) / 1000);
             }
             return CreateGrayBitmap(bitmap.Width, bitmap.Height, gray);
         }
@@ -132,7 +129,8 @@ namespace DecoStamper
 
         /// <summary>
         /// 射影変換: horz narrows the right edge to (1 - horz) of its height (the left edge when
-        /// negative), vert narrows the bottom edge (the top when negative), edges centred.
+        /// negative), vert narrows the bottom edge (the top when negative), edges centred. A grey
+        /// image stays grey, with the neutral 128 where nothing covers it.
         /// </summary>
         public static Bitmap ProjectionTransform(Bitmap bitmap, double horz, double vert)
         {
@@ -155,13 +153,14 @@ namespace DecoStamper
                     dst[y * w + x] = Sample(src, w, h, sx, sy);
                 }
             }
-            return CreateArgbBitmap(w, h, dst);
+            return CreateResultBitmap(bitmap, w, h, dst);
         }
 
         /// <summary>
         /// 波形変換: horizontal moves each column up or down by a sine of period waveLength x
         /// width and amplitude waveHeight x height / 2; vertical moves rows sideways. The canvas
-        /// grows by the amplitude on both sides.
+        /// grows by the amplitude on both sides. A grey image stays grey, with the neutral 128
+        /// where nothing covers it.
         /// </summary>
         public static Bitmap WaveTransform(Bitmap bitmap, bool horizontal, double waveLength, double waveHeight)
         {
@@ -185,7 +184,7 @@ namespace DecoStamper
                     dst[y * dw + x] = Sample(src, w, h, sx, sy);
                 }
             }
-            return CreateArgbBitmap(dw, dh, dst);
+            return CreateResultBitmap(bitmap, dw, dh, dst);
         }
 
         /// <summary>
@@ -302,6 +301,25 @@ namespace DecoStamper
             bitmap.Palette = palette;
             WriteBytes(bitmap, levels, w);
             return bitmap;
+        }
+
+        /// <summary>
+        /// Transformed pixels as an image of the source's kind: an 8bpp grey source gives an 8bpp
+        /// grey image whose uncovered pixels are the neutral 128, any other a 32bpp ARGB image.
+        /// </summary>
+        private static Bitmap CreateResultBitmap(Bitmap source, int w, int h, int[] pixels)
+        {
+            if (source.PixelFormat != PixelFormat.Format8bppIndexed)
+            {
+                return CreateArgbBitmap(w, h, pixels);
+            }
+            byte[] levels = new byte[pixels.Length];
+            for (int i = 0; i < pixels.Length; i++)
+            {
+                Color c = Color.FromArgb(pixels[i]);
+                levels[i] = c.A == 0 ? (byte)128 : c.R;
+            }
+            return CreateGrayBitmap(w, h, levels);
         }
 
         private static Bitmap CreateArgbBitmap(int w, int h, int[] pixels)

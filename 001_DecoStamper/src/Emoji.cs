@@ -33,7 +33,7 @@ namespace DecoStamper
                     RenderTargetProperties properties = new RenderTargetProperties(RenderTargetType.Default,
                         new SharpDX.Direct2D1.PixelFormat(SharpDX.DXGI.Format.B8G8R8A8_UNorm, SharpDX.Direct2D1.AlphaMode.Premultiplied),
                         0, 0, RenderTargetUsage.None, FeatureLevel.Level_DEFAULT);
-                    System.Windows.Media.Color color = info.innerBrushInfo.startColor;
+                    System.Windows.Media.Color color = info.innerBrushInfo.centerColor;
                     using (WicRenderTarget target = new WicRenderTarget(d2dFactory, wicBitmap, properties))
                     using (SharpDX.Direct2D1.SolidColorBrush brush = new SharpDX.Direct2D1.SolidColorBrush(target,
                         new RawColor4(color.R / 255f, color.G / 255f, color.B / 255f, color.A / 255f)))
