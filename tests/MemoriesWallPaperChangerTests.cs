@@ -147,6 +147,9 @@ namespace Tests
             WritePhoto(Path.Combine(album, "a.jpg"), 40, 30, Color.Red, Color.Blue);
             MemoriesWallPaperChanger.MemoriesWallPaperChanger main = StartFirstRun();
             Assert.False(main.setting.licenseOK);
+            // The settings open on the album page, with nothing to go back to.
+            Assert.True(Field<Panel>(main, "albumPanel").Visible);
+            Assert.False(Field<Button>(main, "backButton").Enabled);
             main.Opacity = 0;
             main.Close();
 

@@ -103,7 +103,7 @@ namespace MemoriesWallPaperChanger
                     case EnumCalendarType.Day2:
                         RectangleF upper = new RectangleF(0, 0, size.Width, size.Height * 0.6f);
                         RectangleF lower = new RectangleF(0, upper.Height, size.Width, size.Height - upper.Height);
-                        DrawCell(g, upper, today.ToString("yyyy.MMM.d", CultureInfo.InvariantCulture), 26, Day2ForeColor, Day2BackColor);
+                        DrawCell(g, upper, today.ToString("yyyy.MMM.d", CultureInfo.InvariantCulture), 22, Day2ForeColor, Day2BackColor);
                         DrawCell(g, lower, today.ToString("ddd", CultureInfo.InvariantCulture), 20, Day2WeekColor, Day2BackColor);
                         break;
                 }

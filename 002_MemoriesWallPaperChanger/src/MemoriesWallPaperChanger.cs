@@ -163,6 +163,7 @@ namespace MemoriesWallPaperChanger {
 					desktop.ChangeWallPaper(EnumAnimationMode.None, null, true);
 				} else {
 					createMonthColorButtons();
+					ChangePage();
 				}
 
 				// The trackbar is restored from the alpha of the month title's back colour, where
