@@ -107,7 +107,7 @@ namespace DecoStamper
             int h = gray.Height;
             int[] src = ReadPixels(gray);
             Size size = GetRotatedSize(gray.Size, degrees);
-            byte[] dst = new byte[size.Width * size.Height];
+            int[] dst = new int[size.Width * size.Height];
             double radian = degrees * Math.PI / 180;
             double cos = Math.Cos(radian);
             double sin = Math.Sin(radian);
@@ -120,11 +120,10 @@ namespace DecoStamper
                     double dy = y + 0.5 - size.Height / 2.0;
                     double sx = dx * cos + dy * sin + w / 2.0 - 0.5;
                     double sy = -dx * sin + dy * cos + h / 2.0 - 0.5;
-                    Color c = Color.FromArgb(Sample(src, w, h, sx, sy));
-                    dst[y * size.Width + x] = c.A == 0 ? (byte)128 : c.R;
+                    dst[y * size.Width + x] = Sample(src, w, h, sx, sy);
                 }
             }
-            return CreateGrayBitmap(size.Width, size.Height, dst);
+            return CreateGrayBitmap(size.Width, size.Height, NeutralGrayLevels(dst));
         }
 
         /// <summary>
@@ -313,13 +312,21 @@ namespace DecoStamper
             {
                 return CreateArgbBitmap(w, h, pixels);
             }
+            return CreateGrayBitmap(w, h, NeutralGrayLevels(pixels));
+        }
+
+        /// <summary>
+        /// Grey levels of resampled grey pixels; uncovered (transparent) ones are the neutral 128.
+        /// </summary>
+        private static byte[] NeutralGrayLevels(int[] pixels)
+        {
             byte[] levels = new byte[pixels.Length];
             for (int i = 0; i < pixels.Length; i++)
             {
                 Color c = Color.FromArgb(pixels[i]);
                 levels[i] = c.A == 0 ? (byte)128 : c.R;
             }
-            return CreateGrayBitmap(w, h, levels);
+            return levels;
         }
 
         private static Bitmap CreateArgbBitmap(int w, int h, int[] pixels)
