@@ -18,13 +18,17 @@ namespace DecoStamper
             get { return _textBrushInfo; }
             set {
                 _textBrushInfo = value;
+                // A brush that is already a linear gradient keeps its stored centerColor: only a
+                // gradient first chosen in this dialog is seeded with lime.
+                firstGradation = _textBrushInfo.brushType != EnumBrushType.GradientHorizontal &&
+                    _textBrushInfo.brushType != EnumBrushType.GradientVertical;
+                // Buttons are filled before the index change, so the color point radio buttons
+                // it sets read the stored colors.
+                SetColorToButtons();
                 // Setting SelectedIndex raises SelectedIndexChanged, which writes brushType back
                 // and refreshes the controls. The combo items must therefore stay in EnumBrushType
                 // order.
                 brushTypeComboBox.SelectedIndex = (int)_textBrushInfo.brushType;
-                // Buttons are filled after the index change, so the lime seeded by the first
-                // gradient is overwritten by the stored centerColor.
-                SetColorToButtons();
                 RefreshControls();
             }
         }
@@ -92,6 +96,10 @@ namespace DecoStamper
         /// <param name="e"></param>
         private void colorPointRadioButton_CheckedChanged(object sender, EventArgs e)
         {
+            // "Both ends" leaves out the middle stop; three points bring back the center
+            // button's color.
+            _textBrushInfo.centerColor = bothRadioButton.Checked ? System.Windows.Media.Colors.Transparent :
+                WpfFormConverter.Drawing2MediaColor(centerColorButton.BackColor);
             // CheckedChanged fires for both the button being unchecked and the one being checked,
             // so only the checked one redraws.
             if (((RadioButton)sender).Checked)
@@ -133,6 +141,7 @@ namespace DecoStamper
                 SetColorToSetting();
                 PreviewBrush();
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -152,7 +161,8 @@ namespace DecoStamper
         private void SetColorToSetting()
         {
             _textBrushInfo.startColor = WpfFormConverter.Drawing2MediaColor(leftTopColorButton.BackColor);
-            _textBrushInfo.centerColor = WpfFormConverter.Drawing2MediaColor(centerColorButton.BackColor);
+            _textBrushInfo.centerColor = bothRadioButton.Checked ? System.Windows.Media.Colors.Transparent :
+                WpfFormConverter.Drawing2MediaColor(centerColorButton.BackColor);
             // endColor is read only from the right-top button, which is why colorButton_Click
             // mirrors the left-bottom button onto it.
             _textBrushInfo.endColor = WpfFormConverter.Drawing2MediaColor(rightTopColorButton.BackColor);
@@ -225,8 +235,8 @@ namespace DecoStamper
                     leftTopColorButton.Visible = true;
                     rightTopColorButton.Visible = true;
                     leftBottomColorButton.Visible = false;
-                    // With only "both ends" chosen the center button is hidden, yet centerColor is
-                    // still used by CreateBrush unless it is Transparent.
+                    // With "both ends" chosen the center button is hidden and centerColor is
+                    // Transparent, so CreateBrush leaves out the middle stop.
                     centerColorButton.Visible = pt3RadioButton.Checked ? true : false;
                     break;
                 case EnumBrushType.GradientVertical:

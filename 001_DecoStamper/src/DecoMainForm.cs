@@ -222,6 +222,7 @@ namespace DecoStamper
             {
                 // 終了
                 this.Close();
+                return;
             }
             ChangePanel(1);
         }
@@ -400,7 +401,8 @@ namespace DecoStamper
                 if (image != null)
                 {
                     // Loading a new photo discards all earlier stamps along with the old source
-                    // image.
+                    // image, and releases their bitmaps and the old file.
+                    sourceImages.ForEach(old => old.Dispose());
                     sourceImages.Clear();
                     sourceImages.Add(image);
                     EnableColorButton(cancelStampButton, false);
@@ -422,8 +424,10 @@ namespace DecoStamper
                     ShowHideDateTime(hasPhotoTime);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             SetupWallLayoutPanel();
@@ -600,6 +604,7 @@ namespace DecoStamper
                 DrawBrushImage(textColorButton, decoInfo.innerBrushInfo);
                 PreviewDecolationText();
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -615,6 +620,7 @@ namespace DecoStamper
                 DrawBrushImage(edgeColorButton, decoInfo.edgeBrushInfo);
                 PreviewDecolationText();
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -749,6 +755,7 @@ namespace DecoStamper
                 decoInfo.balloonPenColor = WpfFormConverter.Drawing2MediaColor(dialog.Color);
                 PreviewDecolationText();
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -773,6 +780,7 @@ namespace DecoStamper
                 decoInfo.balloonBrushColor = WpfFormConverter.Drawing2MediaColor(dialog.Color);
                 PreviewDecolationText();
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -862,6 +870,7 @@ namespace DecoStamper
                 decoInfo.shadowColor = WpfFormConverter.Drawing2MediaColor(dialog.Color);
                 PreviewDecolationText();
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -964,6 +973,7 @@ namespace DecoStamper
                 decoInfo.brilliantColor = WpfFormConverter.Drawing2MediaColor(dialog.Color);
                 PreviewDecolationText();
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -1543,16 +1553,18 @@ namespace DecoStamper
             for (int i = 0; i < charCount; i++)
             {
                 double baseLine;
-                System.Windows.Media.Imaging.BitmapSource image = CreateTextImageSimple(info, chars[i], innerBrush, edgePen, out baseLine, ref topSpacing);
+                // Each character's own spacing is measured from the same start as the whole text;
+                // the smallest of them goes back to the caller through topSpacing.
+                double charSpacing = 1000;
+                System.Windows.Media.Imaging.BitmapSource image = CreateTextImageSimple(info, chars[i], innerBrush, edgePen, out baseLine, ref charSpacing);
                 images[i] = image;
-                // This stores the running minimum so far, not the spacing of this character alone,
-                // because topSpacing is carried forward by reference.
-                charSpacings[i] = topSpacing;
+                charSpacings[i] = charSpacing;
+                topSpacing = Math.Min(topSpacing, charSpacing);
                 // maxSpacing starts at 0 and keeps the most negative spacing, which is the deepest
                 // overhang above the line.
-                if (topSpacing < maxSpacing)
+                if (charSpacing < maxSpacing)
                 {
-                    maxSpacing = topSpacing;
+                    maxSpacing = charSpacing;
                 }
                 double w = image.Width;
                 double h = image.Height;
@@ -1895,13 +1907,19 @@ namespace DecoStamper
                 reflectBitmap.Render(reflectVisual);
 
                 // When the reflection leans right, the original is shifted by the same amount so
-                // both stay vertically aligned.
+                // both stay vertically aligned. The shift follows any italic skew already set.
                 if (offsetX > 0)
                 {
                     System.Windows.Media.TranslateTransform translateTransform = new System.Windows.Media.TranslateTransform();
                     translateTransform.X = offsetX;
                     translateTransform.Y = 0;
-                    drawingVisual.Transform = translateTransform;
+                    System.Windows.Media.TransformGroup transformGroup = new System.Windows.Media.TransformGroup();
+                    if (drawingVisual.Transform != null)
+                    {
+                        transformGroup.Children.Add(drawingVisual.Transform);
+                    }
+                    transformGroup.Children.Add(translateTransform);
+                    drawingVisual.Transform = transformGroup;
                 }
 
                 // The main visual is closed only now, after its transform is chosen, and it is
@@ -2383,6 +2401,9 @@ namespace DecoStamper
             g.DrawEllipse(pen, new Rectangle(0, 0, 48, 48));
             g.DrawLine(pen, new PointF(24, 24), new PointF(x, y));
             g.FillPolygon(System.Drawing.Brushes.Black, points);
+            g.Dispose();
+            pen.Dispose();
+            pictureBox.Image?.Dispose();
             pictureBox.Image = bitmap;
         }
 
@@ -2851,8 +2872,10 @@ namespace DecoStamper
             Rectangle srcRect = new Rectangle(posX - size.Width / 2, posY - size.Height / 2, size.Width, size.Height);
 
             g.DrawImage(GetDrawingBitmap(sourceImages[sourceImages.Count - 1]), destRect, srcRect, GraphicsUnit.Pixel);
+            g.Dispose();
 
             EffectEx.AlphaFilter(ref dst, src);
+            src.Dispose();
 
             return dst;
         }
@@ -2954,6 +2977,7 @@ namespace DecoStamper
                 Graphics g = Graphics.FromImage(dest);
                 // The stamp layer is centred on the chosen photo coordinates.
                 g.DrawImage(layer, new System.Drawing.Point(posX - layer.Width / 2, posY - layer.Height / 2));
+                g.Dispose();
 
                 return dest;
             }
