@@ -161,6 +161,31 @@ namespace Tests
         }
 
         [Fact]
+        public void AStartKeepsTheSavedTransparencyOfEachCalendarBackground()
+        {
+            WritePhoto(Path.Combine(album, "a.jpg"), 40, 30, Color.Red, Color.Blue);
+            // Each calendar's background has an alpha of its own; the shown one sets the trackbar.
+            var cases = new[] { new { type = EnumCalendarType.Month, alpha = 50 }, new { type = EnumCalendarType.Day1, alpha = 100 }, new { type = EnumCalendarType.Day2, alpha = 150 } };
+            foreach (var c in cases)
+            {
+                Setting saved = new Setting { albumFolder = album, calendarType = c.type };
+                saved.calendarMonthBackColor[(int)EnumCalendarPart.Title] = Color.FromArgb(50, 16, 124, 16);
+                saved.calendarDay1BackColor = Color.FromArgb(100, 168, 27, 4);
+                saved.calendarDay2BackColor = Color.FromArgb(150, 229, 227, 209);
+                saved.Write();
+                MemoriesWallPaperChanger.MemoriesWallPaperChanger main = new MemoriesWallPaperChanger.MemoriesWallPaperChanger();
+                Assert.Equal(c.alpha, Field<TrackBar>(main, "transparencyTrackBar").Value);
+                main.Opacity = 0;
+                main.Close();
+                Setting read = new Setting();
+                read.Read();
+                Assert.Equal(50, read.calendarMonthBackColor[(int)EnumCalendarPart.Title].A);
+                Assert.Equal(100, read.calendarDay1BackColor.A);
+                Assert.Equal(150, read.calendarDay2BackColor.A);
+            }
+        }
+
+        [Fact]
         public void LicenceIsRefusedForEmptyAndAnyKey()
         {
             Assert.False(LicenseForm.CheckLicense(""));

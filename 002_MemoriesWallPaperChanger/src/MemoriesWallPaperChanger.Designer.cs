@@ -1081,7 +1081,6 @@ namespace MemoriesWallPaperChanger {
 			this.FormClosing += MainForm_FormClosing;
 			this.FormClosed += MainForm_FormClosed;
 			this.Shown += MainForm_Shown;
-			this.Click += albumButton_Click;
 			this.albumPanel.ResumeLayout(false);
 			this.thumbnailMenu.ResumeLayout(false);
 			this.calendarPanel.ResumeLayout(false);

@@ -166,9 +166,12 @@ namespace MemoriesWallPaperChanger {
 					ChangePage();
 				}
 
-				// The trackbar is restored from the alpha of the month title's back colour, where
-				// ChangeCalendarColor stores it (text colours are kept opaque).
-				transparencyTrackBar.Value = (int)setting.calendarMonthBackColor[0].A;
+				// The trackbar is restored from the alpha of the shown calendar's back colour (the
+				// month title's for the month), where ChangeCalendarColor stores it (text colours
+				// are kept opaque).
+				Color backColor = setting.calendarType == EnumCalendarType.Day1 ? setting.calendarDay1BackColor :
+					setting.calendarType == EnumCalendarType.Day2 ? setting.calendarDay2BackColor : setting.calendarMonthBackColor[0];
+				transparencyTrackBar.Value = (int)backColor.A;
 				calendarLayoutPanelRatio = AdjustSizeWithSameAspectRatioToDesktop(desktop.desktopRect, calendarLayoutPanel);
 				ResizeCalendarLayoutButton();
 			}
@@ -692,43 +695,44 @@ namespace MemoriesWallPaperChanger {
 			bool updateTitle = !string.IsNullOrEmpty(title);
 			bool updateTime = (photoTime != DateTime.MinValue);
 			if (updateTitle || updateTime) {
-				Image image = Image.FromFile(path);
-				if (updateTitle) {
-					// PropertyItem has no public constructor, so an uninitialized instance is
-					// created and filled in.
-					PropertyItem item = (PropertyItem)FormatterServices.GetUninitializedObject(typeof(PropertyItem));
-					item.Id = 0x010e;
-					item.Type = 2; // ASCII
-					// Tag 0x010e is the image description. The title is stored as UTF-8 with a
-					// trailing NUL although the type says ASCII.
-					item.Value = Encoding.UTF8.GetBytes(title + "\0");
-					item.Len = item.Value.Length;
-					image.SetPropertyItem(item);
-				}
-
-				if (updateTime) {
-					PropertyItem item = (PropertyItem)FormatterServices.GetUninitializedObject(typeof(PropertyItem));
-					item.Id = 0x9003; // DateTimeOriginal
-					item.Type = 2; // ASCII
-					// EXIF dates use the fixed form "YYYY:MM:DD HH:MM:SS" with a terminating NUL.
-					string dateString =
-						string.Format("{0}:{1:D2}:{2:D2} {3:D2}:{4:D2}:{5:D2}\0",
-							photoTime.Year, photoTime.Month, photoTime.Day, photoTime.Hour, photoTime.Minute, photoTime.Second);
-					item.Value = Encoding.ASCII.GetBytes(dateString);
-					item.Len = item.Value.Length;
-					image.SetPropertyItem(item);
-				}
-
 				// The image is saved to a temporary file because Image.FromFile keeps the source
-				// locked; only after Dispose can the original be deleted and replaced. The output
-				// is always JPEG regardless of the extension.
+				// locked; only after Dispose, at the end of the using block, can the original be
+				// deleted and replaced, also when a step fails. The output is always JPEG
+				// regardless of the extension.
 				string tmpFilename = path + ".jpeg";
-				using (FileStream fs = new FileStream(tmpFilename, FileMode.Create)) {
-					image.Save(fs, ImageFormat.Jpeg);
-					fs.Flush();
-					fs.Close();
+				using (Image image = Image.FromFile(path)) {
+					if (updateTitle) {
+						// PropertyItem has no public constructor, so an uninitialized instance is
+						// created and filled in.
+						PropertyItem item = (PropertyItem)FormatterServices.GetUninitializedObject(typeof(PropertyItem));
+						item.Id = 0x010e;
+						item.Type = 2; // ASCII
+						// Tag 0x010e is the image description. The title is stored as UTF-8 with a
+						// trailing NUL although the type says ASCII.
+						item.Value = Encoding.UTF8.GetBytes(title + "\0");
+						item.Len = item.Value.Length;
+						image.SetPropertyItem(item);
+					}
+
+					if (updateTime) {
+						PropertyItem item = (PropertyItem)FormatterServices.GetUninitializedObject(typeof(PropertyItem));
+						item.Id = 0x9003; // DateTimeOriginal
+						item.Type = 2; // ASCII
+						// EXIF dates use the fixed form "YYYY:MM:DD HH:MM:SS" with a terminating NUL.
+						string dateString =
+							string.Format("{0}:{1:D2}:{2:D2} {3:D2}:{4:D2}:{5:D2}\0",
+								photoTime.Year, photoTime.Month, photoTime.Day, photoTime.Hour, photoTime.Minute, photoTime.Second);
+						item.Value = Encoding.ASCII.GetBytes(dateString);
+						item.Len = item.Value.Length;
+						image.SetPropertyItem(item);
+					}
+
+					using (FileStream fs = new FileStream(tmpFilename, FileMode.Create)) {
+						image.Save(fs, ImageFormat.Jpeg);
+						fs.Flush();
+						fs.Close();
+					}
 				}
-				image.Dispose();
 				File.Delete(path);
 				File.Move(tmpFilename, path);
 			}

@@ -167,8 +167,8 @@ namespace MemoriesWallPaperChanger
                     wallPaperChangeInterval = GetIntValue(reg, KEY_ANIMATION_INTERVAL, 0);
                     calendarType = GetEnumValue<EnumCalendarType>(reg, KEY_CALENDAR_TYPE, EnumCalendarType.Month);
                     calendarSize = GetEnumValue<EnumCalendarSize>(reg, KEY_CALENDAR_SIZE, EnumCalendarSize.Medium);
-                    calendarPosX = GetIntValue(reg, KEY_CALENDAR_POS_X, 0);
-                    calendarPosY = GetIntValue(reg, KEY_CALENDAR_POS_Y, 0);
+                    calendarPosX = GetIntValue(reg, KEY_CALENDAR_POS_X, 140);
+                    calendarPosY = GetIntValue(reg, KEY_CALENDAR_POS_Y, 120);
                 }
             }
             // Colours are read from their own subkey, so if it is missing the current colours are
