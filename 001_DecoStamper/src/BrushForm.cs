@@ -97,9 +97,8 @@ namespace DecoStamper
         private void colorPointRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             // "Both ends" leaves out the middle stop; three points bring back the center
-            // button's color.
-            _textBrushInfo.centerColor = bothRadioButton.Checked ? System.Windows.Media.Colors.Transparent :
-                WpfFormConverter.Drawing2MediaColor(centerColorButton.BackColor);
+            // button's color. The buttons always hold the settings' colors, so only that changes.
+            SetColorToSetting();
             // CheckedChanged fires for both the button being unchecked and the one being checked,
             // so only the checked one redraws.
             if (((RadioButton)sender).Checked)
