@@ -43,7 +43,7 @@ namespace MemoriesWallPaperChanger {
 		/// (fixed)", 0 is "on monitor wake" and positive values are timer periods. The order must
 		/// match the combo box items.
 		/// </summary>
-		private static readonly int[] intervalIndexToMin = { -1, 0, 30, 60, 5 * 60, 10 * 60, 15 * 60, 30 * 60, 60 * 60 };
+		private static readonly int[] intervalIndexToSeconds = { -1, 0, 30, 60, 5 * 60, 10 * 60, 15 * 60, 30 * 60, 60 * 60 };
 
 		private double calendarLayoutPanelRatio;
 
@@ -104,7 +104,7 @@ namespace MemoriesWallPaperChanger {
 				styleComboBox.SelectedIndex = (int)setting.fitStyle;
 				// IndexOf returns -1 for a stored interval not in the table, which leaves the
 				// combo box with no selection.
-				intervalComboBox.SelectedIndex = Array.IndexOf<int>(intervalIndexToMin, setting.wallPaperChangeInterval);
+				intervalComboBox.SelectedIndex = Array.IndexOf<int>(intervalIndexToSeconds, setting.wallPaperChangeInterval);
 				orderComboBox.SelectedIndex = (int)setting.orderType;
 				ascComboBox.SelectedIndex = setting.orderAscending ? 0 : 1;
 				SelectAnimationMode(setting.animationMode);
@@ -170,8 +170,8 @@ namespace MemoriesWallPaperChanger {
 				// month title's for the month), where ChangeCalendarColor stores it (text colours
 				// are kept opaque).
 				Color backColor = setting.calendarType == EnumCalendarType.Day1 ? setting.calendarDay1BackColor :
-					setting.calendarType == EnumCalendarType.Day2 ? setting.calendarDay2BackColor : setting.calendarMonthBackColor[0];
-				transparencyTrackBar.Value = (int)backColor.A;
+					setting.calendarType == EnumCalendarType.Day2 ? setting.calendarDay2BackColor : setting.calendarMonthBackColor[(int)EnumCalendarPart.Title];
+				transparencyTrackBar.Value = backColor.A;
 				calendarLayoutPanelRatio = AdjustSizeWithSameAspectRatioToDesktop(desktop.desktopRect, calendarLayoutPanel);
 				ResizeCalendarLayoutButton();
 			}
@@ -844,16 +844,16 @@ namespace MemoriesWallPaperChanger {
 		}
 
 		private void ChangeCalendarColor(PictureBox pictureBox) {
-			// The flag named backColor is true for the text colour box; text colours are stored
-			// opaque while the background takes its alpha from the transparency trackbar.
-			bool backColor = (pictureBox == foreColor1PictureBox);
+			// Text colours are stored opaque while the background takes its alpha from the
+			// transparency trackbar.
+			bool foreColor = (pictureBox == foreColor1PictureBox);
 
 			Color color = pictureBox.BackColor;
 			// Example: trackbar 32 with a blue pick stores ARGB(32, 0, 0, 255) as the background.
 			Color colorA = Color.FromArgb(transparencyTrackBar.Value, color.R, color.G, color.B);
 			switch (setting.calendarType) {
 			case EnumCalendarType.Month:
-				if (backColor) {
+				if (foreColor) {
 					setting.calendarMonthForeColor[(int)currentCalendarPart] = color;
 					calendar.SetMonthForeColor((int)currentCalendarPart, color);
 				} else {
@@ -862,7 +862,7 @@ namespace MemoriesWallPaperChanger {
 				}
 				break;
 			case EnumCalendarType.Day1:
-				if (backColor) {
+				if (foreColor) {
 					setting.calendarDay1ForeColor = color;
 					calendar.Day1ForeColor = color;
 				} else {
@@ -871,7 +871,7 @@ namespace MemoriesWallPaperChanger {
 				}
 				break;
 			case EnumCalendarType.Day2:
-				if (backColor) {
+				if (foreColor) {
 					setting.calendarDay2ForeColor = color;
 					calendar.Day2ForeColor = color;
 				} else if (pictureBox == foreColor2PictureBox) {
@@ -929,41 +929,41 @@ namespace MemoriesWallPaperChanger {
 				break;
 			}
 
-			monthTitleButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[0]);
-			monthTitleButton.ForeColor = getOpaqueColor(setting.calendarMonthForeColor[0]);
-			hdrSunButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[1]);
-			hdrSunButton.ForeColor = setting.calendarMonthForeColor[1];
-			hdrMonButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[2]);
-			hdrMonButton.ForeColor = setting.calendarMonthForeColor[2];
-			hdrTueButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[3]);
-			hdrTueButton.ForeColor = setting.calendarMonthForeColor[3];
-			hdrWedButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[4]);
-			hdrWedButton.ForeColor = setting.calendarMonthForeColor[4];
-			hdrThuButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[5]);
-			hdrThuButton.ForeColor = setting.calendarMonthForeColor[5];
-			hdrFriButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[6]);
-			hdrFriButton.ForeColor = setting.calendarMonthForeColor[6];
-			hdrSatButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[7]);
-			hdrSatButton.ForeColor = setting.calendarMonthForeColor[7];
+			monthTitleButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[(int)EnumCalendarPart.Title]);
+			monthTitleButton.ForeColor = getOpaqueColor(setting.calendarMonthForeColor[(int)EnumCalendarPart.Title]);
+			hdrSunButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[(int)EnumCalendarPart.HeaderSun]);
+			hdrSunButton.ForeColor = setting.calendarMonthForeColor[(int)EnumCalendarPart.HeaderSun];
+			hdrMonButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[(int)EnumCalendarPart.HeaderMon]);
+			hdrMonButton.ForeColor = setting.calendarMonthForeColor[(int)EnumCalendarPart.HeaderMon];
+			hdrTueButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[(int)EnumCalendarPart.HeaderTue]);
+			hdrTueButton.ForeColor = setting.calendarMonthForeColor[(int)EnumCalendarPart.HeaderTue];
+			hdrWedButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[(int)EnumCalendarPart.HeaderWed]);
+			hdrWedButton.ForeColor = setting.calendarMonthForeColor[(int)EnumCalendarPart.HeaderWed];
+			hdrThuButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[(int)EnumCalendarPart.HeaderThu]);
+			hdrThuButton.ForeColor = setting.calendarMonthForeColor[(int)EnumCalendarPart.HeaderThu];
+			hdrFriButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[(int)EnumCalendarPart.HeaderFri]);
+			hdrFriButton.ForeColor = setting.calendarMonthForeColor[(int)EnumCalendarPart.HeaderFri];
+			hdrSatButton.BackColor = getOpaqueColor(setting.calendarMonthBackColor[(int)EnumCalendarPart.HeaderSat]);
+			hdrSatButton.ForeColor = setting.calendarMonthForeColor[(int)EnumCalendarPart.HeaderSat];
 
 			if (dayColorButtons != null) {
 				for (int i = 0; i < 31; i++) {
-					int part;
-					// Day cells use colour parts 8 for Sunday, 9 for Saturday and 10 for weekdays,
-					// matching the column rule used when the buttons were created.
+					EnumCalendarPart part;
+					// Day cells use the Sunday, Saturday and weekday colour parts, matching the
+					// column rule used when the buttons were created.
 					switch (i % 7) {
 					case 0: // 日
-						part = 8;
+						part = EnumCalendarPart.Sun;
 						break;
 					case 6: // 土
-						part = 9;
+						part = EnumCalendarPart.Sat;
 						break;
 					default: // 月～金
-						part = 10;
+						part = EnumCalendarPart.Week;
 						break;
 					}
-					dayColorButtons[i].BackColor = getOpaqueColor(setting.calendarMonthBackColor[part]);
-					dayColorButtons[i].ForeColor = setting.calendarMonthForeColor[part];
+					dayColorButtons[i].BackColor = getOpaqueColor(setting.calendarMonthBackColor[(int)part]);
+					dayColorButtons[i].ForeColor = setting.calendarMonthForeColor[(int)part];
 				}
 			}
 
@@ -1070,8 +1070,8 @@ namespace MemoriesWallPaperChanger {
 			int index = intervalComboBox.SelectedIndex;
 			// Guards against an index past the table; a deselected combo (-1) would still fail
 			// here.
-			if (index < intervalIndexToMin.Length) {
-				setting.wallPaperChangeInterval = intervalIndexToMin[index];
+			if (index < intervalIndexToSeconds.Length) {
+				setting.wallPaperChangeInterval = intervalIndexToSeconds[index];
 			}
 		}
 
@@ -1143,13 +1143,13 @@ namespace MemoriesWallPaperChanger {
 		/// </summary>
 		private int GetMilliSecondTillNextFire() {
 			DateTime now = DateTime.Now;
-			DateTime afterANim = now.AddSeconds(setting.wallPaperChangeInterval * 3 / 2);
-			int minOfSec = afterANim.Minute * 60 + afterANim.Second;
+			DateTime lookAhead = now.AddSeconds(setting.wallPaperChangeInterval * 3 / 2);
+			int secondOfHour = lookAhead.Minute * 60 + lookAhead.Second;
 			// Rounding is done on minutes-and-seconds within the hour, so an interval of 3600
 			// always rounds to the top of the hour reached after adding one and a half hours.
-			minOfSec = minOfSec / setting.wallPaperChangeInterval * setting.wallPaperChangeInterval;
-			DateTime min = new DateTime(afterANim.Year, afterANim.Month, afterANim.Day, afterANim.Hour, minOfSec / 60, minOfSec % 60);
-			TimeSpan span = min.Subtract(now);
+			secondOfHour = secondOfHour / setting.wallPaperChangeInterval * setting.wallPaperChangeInterval;
+			DateTime nextFire = new DateTime(lookAhead.Year, lookAhead.Month, lookAhead.Day, lookAhead.Hour, secondOfHour / 60, secondOfHour % 60);
+			TimeSpan span = nextFire.Subtract(now);
 			return (int)(span.TotalSeconds * 1000);
 		}
 

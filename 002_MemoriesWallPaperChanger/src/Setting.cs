@@ -281,7 +281,7 @@ namespace MemoriesWallPaperChanger
                 {
                     return int.Parse((string)value);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                 }
             }
@@ -324,7 +324,7 @@ namespace MemoriesWallPaperChanger
                     reg.SetValue(key, value);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -385,7 +385,7 @@ namespace MemoriesWallPaperChanger
                         int b = int.Parse(v[3]);
                         return Color.FromArgb(a, r, g, b);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                     }
                 }
