@@ -236,13 +236,13 @@ namespace DecoStamper
                     leftBottomColorButton.Visible = false;
                     // With "both ends" chosen the center button is hidden and centerColor is
                     // Transparent, so CreateBrush leaves out the middle stop.
-                    centerColorButton.Visible = pt3RadioButton.Checked ? true : false;
+                    centerColorButton.Visible = pt3RadioButton.Checked;
                     break;
                 case EnumBrushType.GradientVertical:
                     leftTopColorButton.Visible = true;
                     rightTopColorButton.Visible = false;
                     leftBottomColorButton.Visible = true;
-                    centerColorButton.Visible = pt3RadioButton.Checked ? true : false;
+                    centerColorButton.Visible = pt3RadioButton.Checked;
                     break;
                 case EnumBrushType.GradientRadial:
                     leftTopColorButton.Visible = true;
@@ -342,38 +342,40 @@ namespace DecoStamper
 
                 case EnumBrushType.GradientHorizontal:
                     // 横グラデーション作成
-                    saveBrush = new System.Windows.Media.LinearGradientBrush();
-                    ((System.Windows.Media.LinearGradientBrush)saveBrush).StartPoint = new System.Windows.Point(0, 0.5);
-                    ((System.Windows.Media.LinearGradientBrush)saveBrush).EndPoint = new System.Windows.Point(1, 0.5);
-                    ((System.Windows.Media.LinearGradientBrush)saveBrush).GradientStops.Add(
+                    System.Windows.Media.LinearGradientBrush horizontalBrush = new System.Windows.Media.LinearGradientBrush();
+                    horizontalBrush.StartPoint = new System.Windows.Point(0, 0.5);
+                    horizontalBrush.EndPoint = new System.Windows.Point(1, 0.5);
+                    horizontalBrush.GradientStops.Add(
                         new System.Windows.Media.GradientStop(brushInfo.startColor, 0));
                     // A Transparent centerColor leaves out the middle stop, giving a plain
                     // two-color gradient from startColor to endColor.
                     if (brushInfo.centerColor != System.Windows.Media.Colors.Transparent)
                     {
-                        ((System.Windows.Media.LinearGradientBrush)saveBrush).GradientStops.Add(
+                        horizontalBrush.GradientStops.Add(
                             new System.Windows.Media.GradientStop(brushInfo.centerColor, 0.5));
                     }
-                    ((System.Windows.Media.LinearGradientBrush)saveBrush).GradientStops.Add(
+                    horizontalBrush.GradientStops.Add(
                         new System.Windows.Media.GradientStop(brushInfo.endColor, 1));
+                    saveBrush = horizontalBrush;
                     break;
 
                 case EnumBrushType.GradientVertical:
                     // 縦グラデーション作成
-                    saveBrush = new System.Windows.Media.LinearGradientBrush();
-                    ((System.Windows.Media.LinearGradientBrush)saveBrush).StartPoint = new System.Windows.Point(0.5, 0);
-                    ((System.Windows.Media.LinearGradientBrush)saveBrush).EndPoint = new System.Windows.Point(0.5, 1);
-                    ((System.Windows.Media.LinearGradientBrush)saveBrush).GradientStops.Add(
+                    System.Windows.Media.LinearGradientBrush verticalBrush = new System.Windows.Media.LinearGradientBrush();
+                    verticalBrush.StartPoint = new System.Windows.Point(0.5, 0);
+                    verticalBrush.EndPoint = new System.Windows.Point(0.5, 1);
+                    verticalBrush.GradientStops.Add(
                         new System.Windows.Media.GradientStop(brushInfo.startColor, 0));
                     // Same rule as the horizontal case: a Transparent centerColor means no middle
                     // stop.
                     if (brushInfo.centerColor != System.Windows.Media.Colors.Transparent)
                     {
-                        ((System.Windows.Media.LinearGradientBrush)saveBrush).GradientStops.Add(
+                        verticalBrush.GradientStops.Add(
                             new System.Windows.Media.GradientStop(brushInfo.centerColor, 0.5));
                     }
-                    ((System.Windows.Media.LinearGradientBrush)saveBrush).GradientStops.Add(
+                    verticalBrush.GradientStops.Add(
                         new System.Windows.Media.GradientStop(brushInfo.endColor, 1));
+                    saveBrush = verticalBrush;
                     break;
 
                 case EnumBrushType.GradientRadial:

@@ -406,7 +406,7 @@ namespace DecoStamper
                     sourceImages.Clear();
                     sourceImages.Add(image);
                     EnableColorButton(cancelStampButton, false);
-                    sourceButton.BackgroundImage = (Bitmap)sourceImages[sourceImages.Count - 1];
+                    sourceButton.BackgroundImage = sourceImages[sourceImages.Count - 1];
 
                     string title;
                     Metadata.GetTitleAndPhotoDate(image, out title, out currPhotoTime);
@@ -564,7 +564,7 @@ namespace DecoStamper
         /// </summary>
         private void fontWeightComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            switch ((((ComboBox)sender).SelectedIndex))
+            switch (((ComboBox)sender).SelectedIndex)
             {
                 case 0:         // 細
                     decoInfo.fontWeight = System.Windows.FontWeights.Thin;
@@ -820,7 +820,7 @@ namespace DecoStamper
             {
                 // Atan only returns -90 to 90 degrees, so a click left of centre adds 180 to reach
                 // the opposite half. A click at (-10, 10) from centre gives -45 + 180 = 135.
-                double radian = Math.Atan((double)offsetY / (double)offsetX);
+                double radian = Math.Atan((double)offsetY / offsetX);
                 decoInfo.balloonDirection = (int)(radian / Math.PI * 180);
                 if (offsetX < 0)
                 {
@@ -946,7 +946,7 @@ namespace DecoStamper
             }
             else
             {
-                double radian = Math.Atan((double)offsetY / (double)offsetX);
+                double radian = Math.Atan((double)offsetY / offsetX);
                 decoInfo.shadowDirection = (int)(radian / Math.PI * 180);
                 if (offsetX < 0)
                 {
@@ -2015,7 +2015,7 @@ namespace DecoStamper
                 }
                 else
                 {
-                    double baseX = (double)penOffset + borderW + addX;
+                    double baseX = penOffset + borderW + addX;
                     if (pt0.X > baseX)
                     {
                         addRight = (int)Math.Ceiling(pt0.X - baseX);
@@ -2036,7 +2036,7 @@ namespace DecoStamper
                 }
                 else
                 {
-                    double baseY = (double)penOffset + borderH + addY;
+                    double baseY = penOffset + borderH + addY;
                     if (pt0.Y > baseY)
                     {
                         addBottom = (int)Math.Ceiling(pt0.Y - baseY);
@@ -2099,7 +2099,7 @@ namespace DecoStamper
             }
             else
             {
-                x = (double)cy / tan;
+                x = cy / tan;
             }
             y = cx * tan;
 
@@ -2751,8 +2751,8 @@ namespace DecoStamper
             drawingContext1.Close();
 
             System.Windows.Media.TransformGroup transformGroup = new System.Windows.Media.TransformGroup();
-            transformGroup.Children.Add(new System.Windows.Media.RotateTransform((double)layoutTextAngle,
-                    (double)(rotatedSize.Width / 2), (double)(rotatedSize.Height / 2)));
+            transformGroup.Children.Add(new System.Windows.Media.RotateTransform(layoutTextAngle,
+                    rotatedSize.Width / 2, rotatedSize.Height / 2));
             drawingVisual1.Transform = transformGroup;
 
             System.Windows.Media.Imaging.RenderTargetBitmap bitmap1 = new System.Windows.Media.Imaging.RenderTargetBitmap(
