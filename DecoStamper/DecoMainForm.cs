@@ -1951,14 +1951,14 @@ namespace DecoStamper
         private object FrameFilter(object image, DecorationInfo info)
         {
             // 吹き出しの矢印の位置、角度から余白を計算
-            double baseRad = info.balloonDirection;
+            double baseDegree = info.balloonDirection;
             // The picked direction ranges from about -89 to 269 degrees. Negative values are moved
             // into 0 to 360 for the quadrant tests in CrossRectPoint.
-            if (baseRad < 0)
+            if (baseDegree < 0)
             {
-                baseRad += 360;
+                baseDegree += 360;
             }
-            double balloonRad = baseRad * Math.PI / 180;
+            double balloonRad = baseDegree * Math.PI / 180;
 
             System.Windows.Media.DrawingVisual drawingVisual = new System.Windows.Media.DrawingVisual();
             System.Windows.Media.DrawingContext drawingContext = drawingVisual.RenderOpen();
@@ -2157,11 +2157,11 @@ namespace DecoStamper
         {
             // atan2は指定した座標の2点について、2点を結んだ線と横線（X軸）の成す角を求める
             // atan2(y, x) PI～-PI
-            double tan = Math.Atan2(pt2.Y - pt1.Y, pt2.X - pt1.X);
+            double radian = Math.Atan2(pt2.Y - pt1.Y, pt2.X - pt1.X);
 
             // 特定の点から角度と距離を使って座標を算出
-            double x = pt2.X + (Math.Cos(tan) * length);
-            double y = pt2.Y + (Math.Sin(tan) * length);
+            double x = pt2.X + (Math.Cos(radian) * length);
+            double y = pt2.Y + (Math.Sin(radian) * length);
             return new System.Windows.Point(x, y);
         }
 
